@@ -36,14 +36,14 @@ namespace Microsoft.SmallBasic.Library
             this.items = items;
         }
 
-        internal bool IsNumber => decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _);
+        internal bool IsNumber => TryGetNumber(out _);
 
         // The value as a number; text that is not a number counts as 0.
         internal decimal Number
         {
             get
             {
-                decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var number);
+                TryGetNumber(out var number);
                 return number;
             }
         }
@@ -91,6 +91,8 @@ namespace Microsoft.SmallBasic.Library
         public override bool Equals(object obj) => obj is Primitive other && this == other;
 
         public override int GetHashCode() => ToString().GetHashCode();
+
+        private bool TryGetNumber(out decimal number) => decimal.TryParse(text, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number);
 
         // A never-assigned value, and an array, print as empty text.
         public override string ToString() => text ?? "";

@@ -124,7 +124,7 @@ namespace CommandPrompt.Tests
             Assert.Contains($"Info: Manual Crash. \n \n \nIf the problem persists, please contact your system administrator or computer manufacturer.\nLoader: cos built-in loader\n{code}\n", output);
             Assert.DoesNotContain("Bob is happy", output);
             session.Type("Program.End");
-            Assert.True(SpinWait(() => session.HasExited));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => session.HasExited, 20000));
         }
 
         [Fact]
@@ -135,9 +135,10 @@ namespace CommandPrompt.Tests
             session.Type("Program.DebugModeLock", "Program.RSODShutDown", "Program.BSODShutDown", "Program.Uninstall", "TextWindow.Clear");
             var output = session.Out("Debug Mode needs to be unlocked.", 3);
             Assert.Contains($"Bricking and Overrides locked.\n{code}\n", output);
-            output = session.Out("PELVAVEX COS.1 [version", 2);
+            session.Out("PELVAVEX COS.1 [version", 2);
             session.Type("Program.DebugModeUnlock", "Program.RSODShutDown");
-            Assert.Contains($"Bricking and Overrides Unlocked.\n{code}\n", session.Out("Info: Manual Crash."));
+            output = session.Out("Info: Manual Crash.");
+            Assert.Contains($"Bricking and Overrides Unlocked.\n{code}\n", output);
             Assert.Equal(1, Session.Count(output, "Debug mode active"));
         }
 
@@ -216,7 +217,5 @@ namespace CommandPrompt.Tests
             var output = session.Out("Is not a command call.", 3);
             Assert.Contains($">PARSING LINE ERROR: 'hello' Is not a command call. {code}\n>PARSING LINE ERROR: '' Is not a command call. {code}\n>PARSING LINE ERROR: 'bob.happy' Is not a command call. {code}\n", output);
         }
-
-        internal static bool SpinWait(Func<bool> condition) => System.Threading.SpinWait.SpinUntil(condition, 20000);
     }
 }
