@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using System.Linq;
 using Microsoft.SmallBasic.Library;
 
 internal sealed class _SmallBasicProgram
