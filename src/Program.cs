@@ -203,13 +203,10 @@ internal sealed class _SmallBasicProgram
             Microsoft.SmallBasic.Library.TextWindow.WriteLine("");
             Microsoft.SmallBasic.Library.TextWindow.WriteLine("Please type the setting you want to change, otherwise type in \'confirm\' to confirm the setting.");
             {
-                var forVar0 = (Primitive)0;
-                Primitive forVar1 = 10000;
-                forVar0 = (Primitive)1;
                 // Takes up to 10000 entries. Input that does not match a setting name or "confirm"
                 // is ignored and the prompt repeats. If all entries are used without "confirm",
                 // the outer while runs again and redraws the whole wizard.
-                for (i = forVar0; (i <= forVar1); i += 1)
+                for (i = 1; i <= 10000; i += 1)
                 {
                     Microsoft.SmallBasic.Library.TextWindow.Write(promptlogo);
                     configprompt = Microsoft.SmallBasic.Library.TextWindow.Read();
@@ -347,12 +344,9 @@ internal sealed class _SmallBasicProgram
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("PELVAVEX TECHNOLOGIES LTD.");
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("You can use the console below, although most commands will not be functional in this state.");
                 {
-                    var forVar2 = (Primitive)0;
-                    Primitive forVar3 = 1000;
-                    forVar2 = (Primitive)1;
                     // Crash console: up to 1000 lines, answering only Program.Directory and
                     // Program.End. Anything else is read and ignored.
-                    for (q = forVar2; (q <= forVar3); q += 1)
+                    for (q = 1; q <= 1000; q += 1)
                     {
                         acknowledgement = Microsoft.SmallBasic.Library.TextWindow.Read();
                         if (acknowledgement == "Program.Directory")
@@ -459,10 +453,7 @@ internal sealed class _SmallBasicProgram
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("PELVAVEX TECHNOLOGIES LTD.");
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("You can use the console below, although most commands will not be functional in this state.");
                 {
-                    var forVar4 = (Primitive)0;
-                    Primitive forVar5 = 1000;
-                    forVar4 = (Primitive)1;
-                    for (n = forVar4; (n <= forVar5); n += 1)
+                    for (n = 1; n <= 1000; n += 1)
                     {
                         acknowledgement = Microsoft.SmallBasic.Library.TextWindow.Read();
                         if (acknowledgement == "Program.Directory")
@@ -533,12 +524,9 @@ internal sealed class _SmallBasicProgram
             }
             
             {
-                var forVar6 = (Primitive)0;
-                Primitive forVar7 = 100000000;
-                forVar6 = (Primitive)1;
                 // Command loop. Each pass reads one line and compares it against the exact,
                 // case-sensitive command names below.
-                for (i = forVar6; (i <= forVar7); i += 1)
+                for (i = 1; i <= 100000000; i += 1)
                 {
                     Microsoft.SmallBasic.Library.TextWindow.Write(promptlogo);
                     prompt = Microsoft.SmallBasic.Library.TextWindow.Read();
@@ -627,10 +615,7 @@ internal sealed class _SmallBasicProgram
                                 // them are done. Zero or a negative value draws none.
                                 conqsimtime = Microsoft.SmallBasic.Library.TextWindow.ReadNumber();
                                 {
-                                    var forVar8 = (Primitive)0;
-                                    var forVar9 = conqsimtime;
-                                    forVar8 = (Primitive)1;
-                                    for (j = forVar8; (j <= forVar9); j += 1)
+                                    for (j = 1; j <= conqsimtime; j += 1)
                                     {
                                         x = Microsoft.SmallBasic.Library.Math.GetRandomNumber(1600);
                                         y = Microsoft.SmallBasic.Library.Math.GetRandomNumber(1000);
@@ -797,13 +782,10 @@ internal sealed class _SmallBasicProgram
                                                             Microsoft.SmallBasic.Library.TextWindow.WriteLine("PELVAVEX TECHNOLOGIES LTD.");
                                                             Microsoft.SmallBasic.Library.TextWindow.WriteLine("You can use the console below, although most commands will not be functional in this state.");
                                                             {
-                                                                var forVar10 = (Primitive)0;
-                                                                Primitive forVar11 = 1000;
-                                                                forVar10 = (Primitive)1;
                                                                 // After 1000 lines in this crash console, the
                                                                 // command loop carries on at the next prompt,
                                                                 // keeping the red background.
-                                                                for (h = forVar10; (h <= forVar11); h += 1)
+                                                                for (h = 1; h <= 1000; h += 1)
                                                                 {
                                                                     acknowledgement = Microsoft.SmallBasic.Library.TextWindow.Read();
                                                                     if (acknowledgement == "Program.Directory")
@@ -860,10 +842,7 @@ internal sealed class _SmallBasicProgram
                                                                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("PELVAVEX TECHNOLOGIES LTD.");
                                                                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("You can use the console below, although most commands will not be functional in this state.");
                                                                 {
-                                                                    var forVar12 = (Primitive)0;
-                                                                    Primitive forVar13 = 1000;
-                                                                    forVar12 = (Primitive)1;
-                                                                    for (l = forVar12; (l <= forVar13); l += 1)
+                                                                    for (l = 1; l <= 1000; l += 1)
                                                                     {
                                                                         acknowledgement = Microsoft.SmallBasic.Library.TextWindow.Read();
                                                                         if (acknowledgement == "Program.Directory")
@@ -896,10 +875,7 @@ internal sealed class _SmallBasicProgram
                                                                 // prints nothing.
                                                                 echofor = Microsoft.SmallBasic.Library.TextWindow.ReadNumber();
                                                                 {
-                                                                    var forVar14 = (Primitive)0;
-                                                                    var forVar15 = echofor;
-                                                                    forVar14 = (Primitive)1;
-                                                                    for (g = forVar14; (g <= forVar15); g += 1)
+                                                                    for (g = 1; g <= echofor; g += 1)
                                                                     {
                                                                         Microsoft.SmallBasic.Library.TextWindow.WriteLine(echotype);
                                                                     }
@@ -1119,13 +1095,11 @@ internal sealed class _SmallBasicProgram
                                                                                                                                     }
                                                                                                                                     Microsoft.SmallBasic.Library.TextWindow.ForegroundColor = "Green";
                                                                                                                                     Microsoft.SmallBasic.Library.TextWindow.Write("Binary Form ");
-                                                                                                                                    var forVar16 = Microsoft.SmallBasic.Library.Array.GetItemCount(bits);
-                                                                                                                                    Primitive forVar17 = 0;
                                                                                                                                     // Walks the bit array from the top index down so the
                                                                                                                                     // most significant bit is printed first. For an
                                                                                                                                     // input of zero or less the division loop never
                                                                                                                                     // runs, so nothing follows "Binary Form ".
-                                                                                                                                    for (i = forVar16; (i >= forVar17); i += -1)
+                                                                                                                                    for (i = Microsoft.SmallBasic.Library.Array.GetItemCount(bits); i >= 0; i -= 1)
                                                                                                                                     {
                                                                                                                                         Microsoft.SmallBasic.Library.TextWindow.Write(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(bits, i));
                                                                                                                                     }
