@@ -166,13 +166,8 @@ internal sealed class _SmallBasicProgram
         bool loginRequested = false;
         // Shows the configuration wizard only when configscreen is 1. Leaving by "confirm" always
         // leads into the login screen, whatever the login switch says.
-        while (true)
+        while (configscreen == 1)
         {
-            if (!(configscreen == 1))
-            {
-                break;
-            }
-            
             Microsoft.SmallBasic.Library.TextWindow.Clear();
             Microsoft.SmallBasic.Library.TextWindow.WriteLine("");
             Microsoft.SmallBasic.Library.Program.Delay(100);
@@ -275,7 +270,7 @@ internal sealed class _SmallBasicProgram
             user = Microsoft.SmallBasic.Library.TextWindow.Read();
             // A wrong user name only prints a message. The password alone decides whether boot
             // continues.
-            if ((user == corecuser))
+            if (user == corecuser)
             {
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("User chosen. ");
             }
@@ -287,7 +282,7 @@ internal sealed class _SmallBasicProgram
             Microsoft.SmallBasic.Library.TextWindow.WriteLine("Enter Password to begin boot process (loader: " + loader + ")");
             Microsoft.SmallBasic.Library.TextWindow.Write(promptlogo);
             password = Microsoft.SmallBasic.Library.TextWindow.Read();
-            if ((password == corecpass))
+            if (password == corecpass)
             {
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("Correct password for user: " + corecuser + ". Preparing for boot..");
                 // Ten-second pause so the message can be read before the boot screen clears it.
@@ -305,7 +300,7 @@ internal sealed class _SmallBasicProgram
         
         // The boot diagnostics, modem dial and logo animation run only when bootsequence is 1.
         // Otherwise the window is just cleared.
-        if ((bootsequence == 1))
+        if (bootsequence == 1)
         {
             Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "black";
             Microsoft.SmallBasic.Library.TextWindow.Clear();
@@ -315,7 +310,7 @@ internal sealed class _SmallBasicProgram
             Microsoft.SmallBasic.Library.TextWindow.WriteLine("INITIALISING " + loader + "...");
             // The crash screen does not stop the boot. After its console loop has used its 1000
             // entries, execution continues with the modem dial below.
-            if ((initprob == 1))
+            if (initprob == 1)
             {
                 Microsoft.SmallBasic.Library.Program.Delay(1000);
                 Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "darkred";
@@ -372,7 +367,7 @@ internal sealed class _SmallBasicProgram
             
             // dialmodem starts at 0 and is set to 1 only here, and this block runs once per start,
             // so the else branch does not show on a normal run.
-            if ((dialmodem == 0))
+            if (dialmodem == 0)
             {
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("DIALING MODEM ON port 4576...");
                 Microsoft.SmallBasic.Library.Sound.Play(modemnoisesuccess);
@@ -425,7 +420,7 @@ internal sealed class _SmallBasicProgram
             Microsoft.SmallBasic.Library.Program.Delay(100);
             // Same one-in-1000 crash as above, shown after the logo. Boot resumes once its
             // 1000-line console is used up.
-            if ((esenprob == 1))
+            if (esenprob == 1)
             {
                 Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "darkred";
                 Microsoft.SmallBasic.Library.TextWindow.Clear();
@@ -494,7 +489,7 @@ internal sealed class _SmallBasicProgram
             Microsoft.SmallBasic.Library.TextWindow.Title = "PELVAVEX COS.1 Command Prompt";
             // Only debugmode values 0 and 1 draw a banner. Any other value would leave the
             // previous screen content in place.
-            if ((debugmode == 0))
+            if (debugmode == 0)
             {
                 Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "black";
                 Microsoft.SmallBasic.Library.TextWindow.Clear();
@@ -507,7 +502,7 @@ internal sealed class _SmallBasicProgram
             }
             else
             {
-                if ((debugmode == 1))
+                if (debugmode == 1)
                 {
                     Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "black";
                     Microsoft.SmallBasic.Library.TextWindow.Clear();
@@ -625,25 +620,25 @@ internal sealed class _SmallBasicProgram
                                         // Roughly 9996 in 10000 ellipses keep whatever brush
                                         // colour was set last.
                                         color = Microsoft.SmallBasic.Library.Math.GetRandomNumber(10000);
-                                        if ((color == 1))
+                                        if (color == 1)
                                         {
                                             Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "red";
                                         }
                                         else
                                         {
-                                            if ((color == 2))
+                                            if (color == 2)
                                             {
                                                 Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "yellow";
                                             }
                                             else
                                             {
-                                                if ((color == 3))
+                                                if (color == 3)
                                                 {
                                                     Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "blue";
                                                 }
                                                 else
                                                 {
-                                                    if ((color == 4))
+                                                    if (color == 4)
                                                     {
                                                         Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = "green";
                                                     }
@@ -691,13 +686,8 @@ internal sealed class _SmallBasicProgram
                                         Microsoft.SmallBasic.Library.Turtle.Speed = 10;
                                         Microsoft.SmallBasic.Library.TextWindow.Write("Set text input: ");
                                         pstext = Microsoft.SmallBasic.Library.TextWindow.Read();
-                                        while (true)
+                                        while (screensaverforeverset == 1)
                                         {
-                                            if (!(screensaverforeverset == 1))
-                                            {
-                                                break;
-                                            }
-                                            
                                             Microsoft.SmallBasic.Library.GraphicsWindow.BackgroundColor = "black";
                                             Microsoft.SmallBasic.Library.GraphicsWindow.PenColor = Microsoft.SmallBasic.Library.GraphicsWindow.GetRandomColor();
                                             Microsoft.SmallBasic.Library.GraphicsWindow.BrushColor = Microsoft.SmallBasic.Library.GraphicsWindow.GetRandomColor();
@@ -711,7 +701,7 @@ internal sealed class _SmallBasicProgram
                                             tickset = Microsoft.SmallBasic.Library.Timer.Interval;
                                             // Moves the turtle to (1000, 1000) only when the timer
                                             // interval reads exactly 1000.
-                                            if ((tickset == 1000))
+                                            if (tickset == 1000)
                                             {
                                                 Microsoft.SmallBasic.Library.Turtle.MoveTo(1000, 1000);
                                             }
@@ -754,7 +744,7 @@ internal sealed class _SmallBasicProgram
                                                 {
                                                     if (prompt == "Program.RSODShutDown")
                                                     {
-                                                        if ((debugmode == 1))
+                                                        if (debugmode == 1)
                                                         {
                                                             Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "darkred";
                                                             Microsoft.SmallBasic.Library.TextWindow.Clear();
@@ -812,7 +802,7 @@ internal sealed class _SmallBasicProgram
                                                     {
                                                         if (prompt == "Program.BSODShutDown")
                                                         {
-                                                            if ((debugmode == 1))
+                                                            if (debugmode == 1)
                                                             {
                                                                 // Same crash screen as the red one, with a dark blue
                                                                 // background.
@@ -1067,7 +1057,7 @@ internal sealed class _SmallBasicProgram
                                                                                                                                 // Only 2 and "BtoD.End" are matched here. Any other
                                                                                                                                 // input, including 1, falls through to the
                                                                                                                                 // binary-to-decimal branch below.
-                                                                                                                                if ((choice == 2))
+                                                                                                                                if (choice == 2)
                                                                                                                                 {
                                                                                                                                     count = 0;
                                                                                                                                     bits = "";
@@ -1076,13 +1066,8 @@ internal sealed class _SmallBasicProgram
                                                                                                                                     // Keeps the value as typed, because n is divided
                                                                                                                                     // down to zero by the loop below.
                                                                                                                                     temp = n;
-                                                                                                                                    while (true)
+                                                                                                                                    while (n > 0)
                                                                                                                                     {
-                                                                                                                                        if (!(n > 0))
-                                                                                                                                        {
-                                                                                                                                            break;
-                                                                                                                                        }
-                                                                                                                                        
                                                                                                                                         // Each remainder is the next lowest bit, stored at
                                                                                                                                         // index count. For 6 the remainders 0, 1, 1 land at
                                                                                                                                         // indexes 0, 1, 2, and printing them from the
@@ -1112,7 +1097,7 @@ internal sealed class _SmallBasicProgram
                                                                                                                                 }
                                                                                                                                 else
                                                                                                                                 {
-                                                                                                                                    if ((choice == "BtoD.End"))
+                                                                                                                                    if (choice == "BtoD.End")
                                                                                                                                     {
                                                                                                                                         // Sets the flag before leaving the converter loop.
                                                                                                                                         // The check after the loop then leaves the command
@@ -1126,13 +1111,8 @@ internal sealed class _SmallBasicProgram
                                                                                                                                 Microsoft.SmallBasic.Library.TextWindow.Write("Convert Binary To Decimal..." + Microsoft.SmallBasic.Library.Text.GetCharacter(10) + "Enter Binary Value : ");
                                                                                                                                 binary = Microsoft.SmallBasic.Library.TextWindow.ReadNumber();
                                                                                                                                 bit_count = 1;
-                                                                                                                                while (true)
+                                                                                                                                while (bit_count <= Microsoft.SmallBasic.Library.Text.GetLength(binary))
                                                                                                                                 {
-                                                                                                                                    if (!(bit_count <= Microsoft.SmallBasic.Library.Text.GetLength(binary)))
-                                                                                                                                    {
-                                                                                                                                        break;
-                                                                                                                                    }
-                                                                                                                                    
                                                                                                                                     // Reads the digits right to left. bit_count 1 takes
                                                                                                                                     // the last character with weight 2^0, bit_count 2
                                                                                                                                     // the one before it with weight 2^1, and so on. For
@@ -1166,7 +1146,7 @@ internal sealed class _SmallBasicProgram
                                                                                                                                 // Uninstall and both crash commands depend on
                                                                                                                                 // debugmode being 1. debugmode starts at 1 and is
                                                                                                                                 // changed only by the lock and unlock commands.
-                                                                                                                                if ((debugmode == 1))
+                                                                                                                                if (debugmode == 1)
                                                                                                                                 {
                                                                                                                                     Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "red";
                                                                                                                                     Microsoft.SmallBasic.Library.TextWindow.WriteLine("You have typed in the option to uninstall. To exit this screen, type \'Uninstall.Exit\'.");
@@ -1179,12 +1159,12 @@ internal sealed class _SmallBasicProgram
                                                                                                                                     // ReadNumber turns non-numeric input into a value
                                                                                                                                     // that does not match, and a mismatch returns
                                                                                                                                     // silently to the prompt.
-                                                                                                                                    if ((uninstallcode == originalitycode))
+                                                                                                                                    if (uninstallcode == originalitycode)
                                                                                                                                     {
                                                                                                                                         Microsoft.SmallBasic.Library.TextWindow.WriteLine("PLEASE TYPE \'Confirm\'. THE OPTION TO EXIT HAS EXPIRED. THIS IS FINAL.");
                                                                                                                                         Microsoft.SmallBasic.Library.TextWindow.Write(promptlogo);
                                                                                                                                         confirmuninstall = Microsoft.SmallBasic.Library.TextWindow.Read();
-                                                                                                                                        if ((confirmuninstall == "Confirm"))
+                                                                                                                                        if (confirmuninstall == "Confirm")
                                                                                                                                         {
                                                                                                                                             Microsoft.SmallBasic.Library.TextWindow.WriteLine("UNINSTALLING (THIS MAY TAKE A WHILE).");
                                                                                                                                             Microsoft.SmallBasic.Library.Program.Delay(60000);
