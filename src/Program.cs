@@ -196,7 +196,7 @@ internal sealed class _SmallBasicProgram
             Microsoft.SmallBasic.Library.TextWindow.WriteLine("            corecpass=" + corecpass);
             Microsoft.SmallBasic.Library.TextWindow.WriteLine("            loader=" + loader);
             Microsoft.SmallBasic.Library.TextWindow.WriteLine("");
-            Microsoft.SmallBasic.Library.TextWindow.WriteLine("Please type the setting you want to change, otherwise type in \'confirm\' to confirm the setting.");
+            Microsoft.SmallBasic.Library.TextWindow.WriteLine("Please type the setting you want to change, otherwise type in 'confirm' to confirm the setting.");
             {
                 // Takes up to 10000 entries. Input that does not match a setting name or "confirm"
                 // is ignored and the prompt repeats. If all entries are used without "confirm",
@@ -497,7 +497,7 @@ internal sealed class _SmallBasicProgram
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("Microsoft Small Basic v1.3                          |        \\         |");
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("© PELVAVEX TECHNLOGIES LTD                           |     -  |         |");
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("© Microsoft Corporation. All rights Reserved.       |     -  |         |");
-                Microsoft.SmallBasic.Library.TextWindow.WriteLine("Type \'Program.Help\' to view a list of commands.     |        /         |");
+                Microsoft.SmallBasic.Library.TextWindow.WriteLine("Type 'Program.Help' to view a list of commands.     |        /         |");
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine("                                                    |------------------|");
             }
             else
@@ -510,10 +510,10 @@ internal sealed class _SmallBasicProgram
                     Microsoft.SmallBasic.Library.TextWindow.WriteLine("Microsoft Small Basic v1.3                          |         ____     |");
                     Microsoft.SmallBasic.Library.TextWindow.WriteLine("© PELVAVEX TECHNLOGIES LTD                           |     -  |    |    |");
                     Microsoft.SmallBasic.Library.TextWindow.WriteLine("© Microsoft Corporation. All rights Reserved.       |     -  |____|    |");
-                    Microsoft.SmallBasic.Library.TextWindow.WriteLine("Type \'Program.Help\' to view a list of commands.     |                  |");
+                    Microsoft.SmallBasic.Library.TextWindow.WriteLine("Type 'Program.Help' to view a list of commands.     |                  |");
                     Microsoft.SmallBasic.Library.TextWindow.WriteLine("                                                    |------------------|");
                     Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "darkred";
-                    Microsoft.SmallBasic.Library.TextWindow.WriteLine("Debug mode active. to lock, type \'Program.DebugModeLock\'. " + originalitycode);
+                    Microsoft.SmallBasic.Library.TextWindow.WriteLine("Debug mode active. to lock, type 'Program.DebugModeLock'. " + originalitycode);
                     Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "black";
                 }
             }
@@ -531,7 +531,7 @@ internal sealed class _SmallBasicProgram
                         Microsoft.SmallBasic.Library.TextWindow.WriteLine("the available commands for use with SBCLI language.");
                         Microsoft.SmallBasic.Library.TextWindow.WriteLine("Please note: The prompt is case-sensitive.");
                         Microsoft.SmallBasic.Library.TextWindow.WriteLine("This screen will revert to the prompt in 30 seconds.");
-                        Microsoft.SmallBasic.Library.TextWindow.WriteLine("Red highlighting is meant to represent \'Not Recommended for Use\'.");
+                        Microsoft.SmallBasic.Library.TextWindow.WriteLine("Red highlighting is meant to represent 'Not Recommended for Use'.");
                         Microsoft.SmallBasic.Library.TextWindow.WriteLine("-----------------------------------------------------------------");
                         Microsoft.SmallBasic.Library.TextWindow.WriteLine("Program (general tools)");
                         Microsoft.SmallBasic.Library.TextWindow.WriteLine("  .Help (shows this screen)");
@@ -1149,7 +1149,7 @@ internal sealed class _SmallBasicProgram
                                                                                                                                 if (debugmode == 1)
                                                                                                                                 {
                                                                                                                                     Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "red";
-                                                                                                                                    Microsoft.SmallBasic.Library.TextWindow.WriteLine("You have typed in the option to uninstall. To exit this screen, type \'Uninstall.Exit\'.");
+                                                                                                                                    Microsoft.SmallBasic.Library.TextWindow.WriteLine("You have typed in the option to uninstall. To exit this screen, type 'Uninstall.Exit'.");
                                                                                                                                     Microsoft.SmallBasic.Library.TextWindow.WriteLine("PLEASE TYPE 6DGT ORIGINALITY CODE.");
                                                                                                                                     Microsoft.SmallBasic.Library.TextWindow.Write(promptlogo);
                                                                                                                                     uninstallcode = Microsoft.SmallBasic.Library.TextWindow.ReadNumber();
@@ -1161,7 +1161,7 @@ internal sealed class _SmallBasicProgram
                                                                                                                                     // silently to the prompt.
                                                                                                                                     if (uninstallcode == originalitycode)
                                                                                                                                     {
-                                                                                                                                        Microsoft.SmallBasic.Library.TextWindow.WriteLine("PLEASE TYPE \'Confirm\'. THE OPTION TO EXIT HAS EXPIRED. THIS IS FINAL.");
+                                                                                                                                        Microsoft.SmallBasic.Library.TextWindow.WriteLine("PLEASE TYPE 'Confirm'. THE OPTION TO EXIT HAS EXPIRED. THIS IS FINAL.");
                                                                                                                                         Microsoft.SmallBasic.Library.TextWindow.Write(promptlogo);
                                                                                                                                         confirmuninstall = Microsoft.SmallBasic.Library.TextWindow.Read();
                                                                                                                                         if (confirmuninstall == "Confirm")
@@ -1186,7 +1186,7 @@ internal sealed class _SmallBasicProgram
                                                                                                                                 Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "darkred";
                                                                                                                                 // Every unmatched line, including an empty one, ends
                                                                                                                                 // up here and shows the originality code.
-                                                                                                                                Microsoft.SmallBasic.Library.TextWindow.WriteLine("PARSING LINE ERROR: " + "\'" + prompt + "\'" + " Is not a command call. " + originalitycode);
+                                                                                                                                Microsoft.SmallBasic.Library.TextWindow.WriteLine("PARSING LINE ERROR: " + "'" + prompt + "'" + " Is not a command call. " + originalitycode);
                                                                                                                                 Microsoft.SmallBasic.Library.TextWindow.BackgroundColor = "black";
                                                                                                                             }
                                                                                                                         }
