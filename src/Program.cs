@@ -908,7 +908,7 @@ internal sealed class _SmallBasicProgram
                                                                                 Microsoft.SmallBasic.Library.Program.Delay(1000);
                                                                                 // Prints values with no labels, in this fixed order.
                                                                                 // Fields never assigned yet are printed as empty
-                                                                                // lines, as the closing note says.
+                                                                                // lines, as the last line printed says.
                                                                                 Microsoft.SmallBasic.Library.TextWindow.WriteLine(originalitycode);
                                                                                 Microsoft.SmallBasic.Library.TextWindow.WriteLine(bootsequence);
                                                                                 Microsoft.SmallBasic.Library.TextWindow.WriteLine(configscreen);
